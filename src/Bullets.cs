@@ -26,7 +26,7 @@ namespace Contra_4_Player
         /// target becomes a unit direction from the start point toward (tx,ty). If the two points
         /// are equal, normalizing gives NaN components.
         /// </summary>
-        public void NewBullet(float x, float y, float tx, float ty, string newtype, SpriteEffects spr, int bonus_damage, int nowner)
+        public void NewBullet(float x, float y, float tx, float ty, string newtype, SpriteEffects spr, int bonus_damage = 0, int nowner = -1)
         {
             owner = nowner;
             colorchange = Color.White;
