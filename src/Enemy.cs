@@ -603,7 +603,7 @@ namespace Contra_4_Player
                             if (movement % 10 == 0 && sprite_rectangle == (new Rectangle(70, 716, 43, 51)))
                                 sprite_rectangle = new Rectangle(15, 716, 43, 51);
                             else if (movement % 10 == 0)
-                                sprite_rectangle = new Rectangle(15, 716, 43, 51);
+                                sprite_rectangle = new Rectangle(70, 716, 43, 51);
                             if (reverse == SpriteEffects.FlipHorizontally)
                                 pos.X += speed;
                             else

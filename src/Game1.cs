@@ -715,6 +715,13 @@ namespace Contra_4_Player
                                         {
                                             p.A_Pressed = false;
                                         }
+                                        // Releasing A while the jump still rises starts the fall,
+                                        // so a tapped A gives a short hop.
+                                        if (GamePad.GetState(p.myIndex).Buttons.A == ButtonState.Released
+                                            && p.jumping && p.jump_direction == 1)
+                                        {
+                                            p.JumpStop();
+                                        }
 
                                         p.MoveMe(locationX, locationY, moving);
 
@@ -1764,13 +1771,13 @@ namespace Contra_4_Player
                     {
                         camadjustx = -(between.X - (Max.X - width / 2));
                     }
-                    if (between.Y < Min.Y + height / 2)
-                    {
-                        camadjusty = -(between.Y - (Max.Y - height / 2));
-                    }
                     if (between.Y > Max.Y - height / 2)
                     {
                         camadjusty = Max.Y - height / 2 - between.Y;
+                    }
+                    if (between.Y + camadjusty < Min.Y + height / 2)
+                    {
+                        camadjusty = Min.Y + height / 2 - between.Y;
                     }
 
                     if (game_over)
