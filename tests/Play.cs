@@ -69,7 +69,10 @@ namespace Contra_4_Player.Tests
 
     static class Play
     {
-        class Driver : GameComponent
+        /// <summary>Set by a script, filled with the screen in the same frame's level Draw.</summary>
+        public static Color[] Capture;
+
+        class Driver : DrawableGameComponent
         {
             readonly IEnumerator<object> script;
             public Driver(Game game, IEnumerator<object> script) : base(game) { this.script = script; }
@@ -78,6 +81,13 @@ namespace Contra_4_Player.Tests
             {
                 if (!script.MoveNext())
                     Game.Exit();
+            }
+
+            public override void Draw(GameTime gameTime)
+            {
+                if (Capture != null)
+                    GraphicsDevice.GetBackBufferData(Capture);
+                Capture = null;
             }
         }
 
@@ -134,6 +144,22 @@ namespace Contra_4_Player.Tests
         public static IEnumerable<object> Frames(int n)
         {
             for (int i = 0; i < n; i++)
+                yield return null;
+        }
+
+        /// <summary>A on every pad joins, Start pressed and released begins level 1, then P1 lands.</summary>
+        public static IEnumerable<object> Begin(Game1 game, Pad[] pads)
+        {
+            foreach (var pad in pads)
+                pad.Hold(Pad.A);
+            yield return null;
+            foreach (var pad in pads)
+                pad.Hold(Pad.A, false);
+            pads[0].Hold(Pad.Start);
+            yield return null;
+            pads[0].Hold(Pad.Start, false);
+            yield return null;
+            while (game.Get<int>("level") != 1 || game.Get<Playerz[]>("splayers")[0].jumping)
                 yield return null;
         }
 
