@@ -159,7 +159,25 @@ namespace Contra_4_Player.Tests
             yield return null;
             pads[0].Hold(Pad.Start, false);
             yield return null;
-            while (game.Get<int>("level") != 1 || game.Get<Playerz[]>("splayers")[0].jumping)
+            Assert.Equal(1, game.Get<int>("level"));
+            // In the first frame of play P1 starts falling to the ground.
+            yield return null;
+            foreach (var step in Until(() => !game.Get<Playerz[]>("splayers")[0].jumping))
+                yield return step;
+        }
+
+        /// <summary>Presses the button for one frame and releases it.</summary>
+        public static IEnumerable<object> Tap(Pad pad, int button)
+        {
+            pad.Hold(button);
+            yield return null;
+            pad.Hold(button, false);
+            yield return null;
+        }
+
+        public static IEnumerable<object> Until(Func<bool> done)
+        {
+            while (!done())
                 yield return null;
         }
 
