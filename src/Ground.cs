@@ -43,13 +43,12 @@ namespace Contra_4_Player
 
             switch (type)
             {
-                // Its end sits 400 above the start but it moves down first, so Move_Me flips to
-                // "up" after one step and then climbs until pos.Y drops below start_pos.Y.
+                // Moves down 400 to its end and climbs back to its start.
                 case "spaceY":
                     passive = false;
                     moving = true;
                     end_pos.X = start_pos.X;
-                    end_pos.Y = start_pos.Y - 400;
+                    end_pos.Y = start_pos.Y + 400;
                     direction = "down";
                     break;
                 case "spaceX":

@@ -71,6 +71,10 @@ namespace Contra_4_Player.Tests
             Assert.Equal("up", platform.direction);
             platform.Move_Me();
             Assert.Equal(300, platform.pos.Y);
+            var space = Piece("spaceY");
+            for (int i = 0; i < 401; i++)
+                space.Move_Me();
+            Assert.Equal(501, space.pos.Y);
             var down = Piece("platformY2");
             Assert.Equal(300, down.pos.Y);
             down.direction = "down";
