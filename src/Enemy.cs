@@ -55,6 +55,7 @@ namespace Contra_4_Player
             life = 1;
             speed = 2.5f;
             land = true;
+            reset_land = false;
             movement = 0;
             type = ntype;
             pos.X = newx;
@@ -1013,7 +1014,7 @@ namespace Contra_4_Player
                 #endregion
                 #region Turtle
                 // movement starts at 0, so the first frame takes it to -1 and the reset below sets
-                // 40. From then on it steps toward the target at 40 and 20 and fires at 3.
+                // 41. From then on it steps toward the target at 40 and 20 and fires at 3.
                 case "turtle":
                     if (alive)
                     {
@@ -1047,7 +1048,7 @@ namespace Contra_4_Player
                         }
                         if (movement <= 0) //RANDOM ACTION TO FOLLOW
                         {
-                            movement = 40;
+                            movement = 41;
                             sprite_rectangle = new Rectangle(1440, 261, 199, 54);
                         }
                         if (movement == 20)

@@ -320,7 +320,7 @@ namespace Contra_4_Player
                     splayers[0].bonus_damage = 0;
                     splayers[0].bonus_jump = 0;
                     splayers[0].bonus_speed = 0;
-                    if (secondPlayer)
+                    if (splayers[1].alive)
                     {
                         lives += 3;
                         splayers[1].levels = 0;
@@ -328,7 +328,7 @@ namespace Contra_4_Player
                         splayers[1].bonus_jump = 0;
                         splayers[1].bonus_speed = 0;
                     }
-                    if (thirdPlayer)
+                    if (splayers[2].alive)
                     {
                         lives += 3;
                         splayers[2].levels = 0;
@@ -336,7 +336,7 @@ namespace Contra_4_Player
                         splayers[2].bonus_jump = 0;
                         splayers[2].bonus_speed = 0;
                     }
-                    if (fourthPlayer)
+                    if (splayers[3].alive)
                     {
                         lives += 3;
                         splayers[3].levels = 0;
@@ -491,15 +491,15 @@ namespace Contra_4_Player
                                 back_num = 0;
                                 //1 player players get 7 lives
                                 //2 players get 3 additional for each
-                                if (secondPlayer)
+                                if (splayers[1].alive)
                                 {
                                     lives += 3;
                                 }
-                                if (thirdPlayer)
+                                if (splayers[2].alive)
                                 {
                                     lives += 3;
                                 }
-                                if (fourthPlayer)
+                                if (splayers[3].alive)
                                 {
                                     lives += 3;
                                 }
@@ -2148,7 +2148,7 @@ namespace Contra_4_Player
                             //spawn skeletons here
                             if (enemies.Count() < 2 + total_players)
                             {
-                                for (int i = 0; i < total_players + 1 && i < splayers.Length; i++)
+                                for (int i = 0; i < total_players && i < splayers.Length; i++)
                                 {
                                     if (splayers[i].dead == 0)
                                     {
