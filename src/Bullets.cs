@@ -34,7 +34,7 @@ namespace Contra_4_Player
             movement = 0;
             // Each bonus_damage point adds 0.25. For example, 4 gives a base damage of 2 before
             // the type multiplier.
-            float c = (float)bonus_damage * (float)0.25;
+            float c = bonus_damage * 0.25f;
             damage = 1 + c;
             pos.X = x;
             pos.Y = y;
@@ -56,7 +56,7 @@ namespace Contra_4_Player
                     evil = true;
                     break;
                 case "bubble":
-                    speed = (float)3;
+                    speed = 3;
                     sprite_rectangle = new Rectangle(38, 0, 9, 8);
                     evil = true;
                     break;
@@ -66,7 +66,7 @@ namespace Contra_4_Player
                 case "machinegun":
                     speed = 15;
                     // For example, a base damage of 1 becomes 0.75 per hit.
-                    damage *= (float)0.75;
+                    damage *= 0.75f;
                     break;
                 case "rapid":
                     speed = 10;
@@ -109,12 +109,12 @@ namespace Contra_4_Player
                     break;
                 case "laser":
                     speed = 11;
-                    damage *= (float)0.85;
+                    damage *= 0.85f;
                     sprite_rectangle = new Rectangle(66, 54, 20, 22);
                     break;
                 case "bite":
                     speed = 15;
-                    damage *= (float).2;
+                    damage *= 0.2f;
                     break;
                 case "rocket":
                     sprite_rectangle = new Rectangle(17, 71, 13, 4);
@@ -215,7 +215,7 @@ namespace Contra_4_Player
         {
             // Axis-aligned overlap with the edges counted inclusively, so touching edges count as
             // a hit.
-            if (e.pos.X + e.sprite_rectangle.Width >= pos.X && e.pos.X <= pos.X + sprite_rectangle.Width && e.pos.Y <= pos.Y + sprite_rectangle.Height && e.pos.Y + (float)e.sprite_rectangle.Height >= pos.Y)
+            if (e.pos.X + e.sprite_rectangle.Width >= pos.X && e.pos.X <= pos.X + sprite_rectangle.Width && e.pos.Y <= pos.Y + sprite_rectangle.Height && e.pos.Y + e.sprite_rectangle.Height >= pos.Y)
             {
                 return true;
             }
@@ -231,7 +231,7 @@ namespace Contra_4_Player
                 c = 16;
             }
             // The player hitbox is a fixed 23 by 33 and does not use the current sprite_rectangle.
-            if (p.pos.X + 23 >= pos.X && p.pos.X <= pos.X + sprite_rectangle.Width && p.pos.Y + (float)c <= pos.Y + sprite_rectangle.Height && p.pos.Y + 33 >= pos.Y)
+            if (p.pos.X + 23 >= pos.X && p.pos.X <= pos.X + sprite_rectangle.Width && p.pos.Y + c <= pos.Y + sprite_rectangle.Height && p.pos.Y + 33 >= pos.Y)
             {
                 return true;
             }

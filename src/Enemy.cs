@@ -585,7 +585,7 @@ namespace Contra_4_Player
                                     if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                     {
                                         closest = Vector2.Distance(pos, p[x].pos);
-                                        move_target.X = p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2);
+                                        move_target.X = p[x].pos.X + p[x].sprite_rectangle.Width / 2;
                                         move_target.Y = p[x].pos.Y + 5;
                                     }
                                 }
@@ -631,7 +631,7 @@ namespace Contra_4_Player
                                         if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                         {
                                             closest = Vector2.Distance(pos, p[x].pos);
-                                            move_target.X = p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2);
+                                            move_target.X = p[x].pos.X + p[x].sprite_rectangle.Width / 2;
                                             move_target.Y = p[x].pos.Y + 5;
                                         }
                                     }
@@ -659,7 +659,7 @@ namespace Contra_4_Player
                                         if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                         {
                                             closest = Vector2.Distance(pos, p[x].pos);
-                                            move_target.X = p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2);
+                                            move_target.X = p[x].pos.X + p[x].sprite_rectangle.Width / 2;
                                             move_target.Y = p[x].pos.Y + 5;
                                         }
                                     }
@@ -704,7 +704,7 @@ namespace Contra_4_Player
                                         if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                         {
                                             closest = Vector2.Distance(pos, p[x].pos);
-                                            move_target.X = p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2);
+                                            move_target.X = p[x].pos.X + p[x].sprite_rectangle.Width / 2;
                                             move_target.Y = p[x].pos.Y + 5;
                                         }
                                     }
@@ -873,7 +873,7 @@ namespace Contra_4_Player
                                         if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                         {
                                             closest = Vector2.Distance(pos, p[x].pos);
-                                            move_target.X = p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2);
+                                            move_target.X = p[x].pos.X + p[x].sprite_rectangle.Width / 2;
                                             move_target.Y = p[x].pos.Y + 5;
                                         }
                                     }
@@ -988,7 +988,7 @@ namespace Contra_4_Player
                                     if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                     {
                                         closest = Vector2.Distance(pos, p[x].pos);
-                                        move_target.X = p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2);
+                                        move_target.X = p[x].pos.X + p[x].sprite_rectangle.Width / 2;
                                         move_target.Y = p[x].pos.Y + 5;
                                     }
                                 }
@@ -1030,18 +1030,18 @@ namespace Contra_4_Player
                                     if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                     {
                                         closest = Vector2.Distance(pos, p[x].pos);
-                                        move_target.X = p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2);
+                                        move_target.X = p[x].pos.X + p[x].sprite_rectangle.Width / 2;
                                         move_target.Y = p[x].pos.Y + 5;
                                     }
                                 }
                             }
                             // Compares against the centre of the shell, which is 199 wide, so a
                             // player standing under the turtle does not flip it back and forth.
-                            if (move_target.X > pos.X + (int)(sprite_rectangle.Width / 2))
+                            if (move_target.X > pos.X + sprite_rectangle.Width / 2)
                                 reverse = SpriteEffects.FlipHorizontally;
                             else
                                 reverse = SpriteEffects.None;
-                            if (move_target.X <= pos.X + (int)(sprite_rectangle.Width / 2))
+                            if (move_target.X <= pos.X + sprite_rectangle.Width / 2)
                                 pos.X -= speed;
                             else
                                 pos.X += speed;
@@ -1086,7 +1086,7 @@ namespace Contra_4_Player
                                     if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                     {
                                         closest = Vector2.Distance(pos, p[x].pos);
-                                        move_target = new Vector2(p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2), p[x].pos.Y + 5);
+                                        move_target = new Vector2(p[x].pos.X + p[x].sprite_rectangle.Width / 2, p[x].pos.Y + 5);
                                     }
                                 }
                             }
@@ -2316,7 +2316,7 @@ namespace Contra_4_Player
                                     if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                     {
                                         closest = Vector2.Distance(pos, p[x].pos);
-                                        move_target = new Vector2(p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2), p[x].pos.Y + 5);
+                                        move_target = new Vector2(p[x].pos.X + p[x].sprite_rectangle.Width / 2, p[x].pos.Y + 5);
                                     }
                                 }
                             }
@@ -2996,7 +2996,7 @@ namespace Contra_4_Player
                                     if (closest == 0 || (Vector2.Distance(pos, p[x].pos) < closest))
                                     {
                                         closest = Vector2.Distance(pos, p[x].pos);
-                                        move_target = new Vector2(p[x].pos.X + (int)(p[x].sprite_rectangle.Width / 2), p[x].pos.Y + 5);
+                                        move_target = new Vector2(p[x].pos.X + p[x].sprite_rectangle.Width / 2, p[x].pos.Y + 5);
                                     }
                                 }
                             }

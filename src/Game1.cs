@@ -1752,8 +1752,8 @@ namespace Contra_4_Player
                     GraphicsDevice.Viewport = view;
                     // The camera is centred on the viewport centre. The actual follow target,
                     // between, is passed to get_transformation along with the bounds.
-                    cam._pos.X = view.X + (int)(view.Width / 2);
-                    cam._pos.Y = view.Y + (int)(view.Height / 2);
+                    cam._pos.X = view.X + view.Width / 2;
+                    cam._pos.Y = view.Y + view.Height / 2;
 
                     spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.LinearWrap, null, null, null, cam.get_transformation(GraphicsDevice, view.Width, view.Height, between, Min, Max));
 

@@ -78,7 +78,7 @@ namespace Contra_4_Player
             reload = 15;
             attack_time = 0;
             // For example, bonus_jump 2 gives a jump_max of 38 rising frames.
-            jump_max = (float)30 + (float)4*bonus_jump;
+            jump_max = 30 + 4 * bonus_jump;
             running = 0;
             pos = checkpoint;
             pos.X = (int)pos.X;
@@ -86,7 +86,7 @@ namespace Contra_4_Player
             shoot.X = 0.0f;
             shoot.Y = 0.0f;
             // For example, bonus_speed 5 gives 2 + 1.0 = 3.
-            speed = 2 + ((float)bonus_speed * (float)0.2);
+            speed = 2 + bonus_speed * 0.2f;
             jump_distance = 90;
             sprite_rectangle = new Rectangle(0, 0, 23, 45);
             sprite_vector = new Vector2(0, 0);
@@ -412,24 +412,24 @@ namespace Contra_4_Player
                         sprite_rectangle = new Rectangle(100, 0, 23, 20);
                         if (reverse == SpriteEffects.None)
                         {
-                            pos.X = pos.X - (speed * (float)0.5);
+                            pos.X = pos.X - (speed * 0.5f);
                         }
                         else
                         {
-                            pos.X = pos.X + (speed * (float)0.5);
+                            pos.X = pos.X + (speed * 0.5f);
                         }
-                        pos.Y = pos.Y - (float)1.6;
+                        pos.Y = pos.Y - 1.6f;
                     }
                     // After that the player drifts back and down until land is set.
                     if (dead > 10 && !land)
                     {
                         if (reverse == SpriteEffects.None)
                         {
-                            pos.X = pos.X - (speed * (float).35);
+                            pos.X = pos.X - (speed * 0.35f);
                         }
                         else
                         {
-                            pos.X = pos.X + (speed * (float).35);
+                            pos.X = pos.X + (speed * 0.35f);
                         }
                         pos.Y = pos.Y + 1;
                     }
