@@ -34,8 +34,7 @@ namespace Contra_4_Player
             movement = 0;
             // Each bonus_damage point adds 0.25. For example, 4 gives a base damage of 2 before
             // the type multiplier.
-            float c = bonus_damage * 0.25f;
-            damage = 1 + c;
+            damage = 1 + bonus_damage * 0.25f;
             pos.X = x;
             pos.Y = y;
             target.X = tx;

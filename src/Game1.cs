@@ -182,10 +182,8 @@ namespace Contra_4_Player
             songs[2] = Content.Load<Song>("nightmare");
             songs[3] = Content.Load<Song>("finale");
 
-            Rectangle titleSafeArea = viewport.TitleSafeArea;
-
             width = this.graphics.PreferredBackBufferWidth;
-            height = titleSafeArea.Bottom;
+            height = viewport.TitleSafeArea.Bottom;
 
             fullport.Height = (int)(height);
             fullport.Width = (int)(width);
@@ -2340,8 +2338,7 @@ namespace Contra_4_Player
                             if (r.Next(0, 20) == 3 || r.Next(0, 15) == 10)
                             {
                                 temp_enemy = new Enemy();
-                                Random r2 = new Random();
-                                temp_enemy.New_Enemy(between.X - width / 2 + r2.Next(25, 775), -400, "banana", total_players);
+                                temp_enemy.New_Enemy(between.X - width / 2 + new Random().Next(25, 775), -400, "banana", total_players);
                                 temp_enemy.active = true;
                                 enemies.Add(temp_enemy);
                             }
@@ -2803,7 +2800,7 @@ namespace Contra_4_Player
             back_num = 0;
             // Every slot, joined or not, is moved to X = slot × 50 at Y 0 with a matching
             // checkpoint. Only joined players are reset.
-            for (int i = 0; i<4; i++)
+            for (int i = 0; i < splayers.Length; i++)
             {
                 if (splayers[i].alive)
                 {

@@ -31,7 +31,7 @@ namespace Contra_4_Player
             speed = 0f;
             xlength = xlong; ylength = ylong;
             // Default source rectangle, kept by "grass", unknown types and the "space" movers.
-            sprite_rectangle = new Rectangle(6 * 1, 0 * 1, 200, 50); reverse = SpriteEffects.None;
+            sprite_rectangle = new Rectangle(6, 0, 200, 50); reverse = SpriteEffects.None;
 
             // start_pos and end_pos bound the patrol that Move_Me runs; for still pieces both
             // equal pos.
@@ -176,10 +176,9 @@ namespace Contra_4_Player
                     moving = true;
                     // A new Random per tile is seeded from the clock, so tiles built in the same
                     // tick can pick the same frame.
-                    Random rand = new Random();
                     // Next(1, 4) returns 1 to 3; flow is set to the value at which Move_Me shows
                     // the same frame, so the animation carries on from it.
-                    switch (rand.Next(1, 4))
+                    switch (new Random().Next(1, 4))
                     {
                         case 1: sprite_rectangle = new Rectangle(284, 202, 17, 67); flow = 60; break;
                         case 2: sprite_rectangle = new Rectangle(305, 202, 17, 67); flow = 40; break;
